@@ -1,0 +1,97 @@
+using System;
+using System.Security.Cryptography;
+using System.Text;
+namespace Encrypt
+{
+    public class EncryptUtils
+    {
+        public EncryptUtils()
+        {
+
+        }
+
+        #region AesEncrypt
+        public static string AesEncrypt(string sData, string strKey)
+        {
+            try
+            {
+                byte[] strbKey = Encoding.UTF8.GetBytes(strKey);
+                byte[] inputByteArray = Encoding.UTF8.GetBytes(sData);
+                var aes = new RijndaelManaged();
+                aes.Key = strbKey;
+                aes.IV = strbKey;
+                aes.Mode = CipherMode.CBC;
+                aes.Padding = PaddingMode.PKCS7;
+                var crypto = aes.CreateEncryptor();
+                var encryptBytes = crypto.TransformFinalBlock(inputByteArray, 0, inputByteArray.Length);
+                var base64String1 = Convert.ToBase64String(encryptBytes, 0, encryptBytes.Length);
+                return base64String1;
+            }
+            catch (Exception)
+            {
+            }
+            return string.Empty;
+        }
+        #endregion
+
+        #region AesDecrypt
+        public static string AesDecrypt(string sData, string strKey)
+        { 
+            try
+            { 
+                byte[] strbKey = Encoding.UTF8.GetBytes(strKey);
+                byte[] inputByteArray = Convert.FromBase64String(sData);
+                var aes = new RijndaelManaged();
+                aes.Key = strbKey;
+                aes.IV = strbKey;
+                aes.Mode = CipherMode.CBC;
+                aes.Padding = PaddingMode.PKCS7;
+                var crypto = aes.CreateDecryptor();
+                var decryptBytes = crypto.TransformFinalBlock(inputByteArray, 0, inputByteArray.Length);
+                return Encoding.UTF8.GetString(decryptBytes);
+            }
+            catch (Exception)
+            {
+            }
+            return string.Empty;
+        }
+        #endregion
+
+        #region DesEncrypt
+        public static string DesEncrypt(string sData, string strKey)
+        {
+            return string.Empty;
+        }
+        #endregion
+
+        #region DesDecrypt
+        public static string DesDecrypt(string sData, string strKey)
+        {
+            return string.Empty;
+        }
+        #endregion
+
+        #region Md5
+        public static string getMd5(string sData)
+        {
+            try
+            {
+                var md5 = new MD5CryptoServiceProvider();  
+                var Data = Encoding.UTF8.GetBytes(sData);  
+                var Result = md5.ComputeHash(Data); 
+                md5.Clear();
+                string mi = "";
+                for (int i = 0; i < Result.Length; i++)
+                {
+                    mi += Result[i].ToString("X").PadLeft(2, '0');
+                }
+                return mi.ToLower();
+            } 
+            catch (Exception)
+            {
+            }
+            return string.Empty;
+        }
+        #endregion
+    } 
+}
