@@ -1,0 +1,34 @@
+using Xunit;
+namespace Encrypt
+{
+    public class EncryptUtilsTests
+    {
+        const string AesKey = "0123456789abcdef";
+        const string AesHello = "MOfLtxzZ0YgS4+5cPylFYw==";
+
+        [Fact]
+        public void AesEncrypt()
+        {
+            Assert.Equal(AesHello, EncryptUtils.AesEncrypt("hello", AesKey));
+        }
+
+        [Fact]
+        public void AesDecrypt()
+        {
+            Assert.Equal("hello", EncryptUtils.AesDecrypt(AesHello, AesKey));
+        }
+
+        [Fact]
+        public void Md5()
+        {
+            Assert.Equal("5d41402abc4b2a76b9719d911017c592", EncryptUtils.getMd5("hello"));
+        }
+
+        [Fact]
+        public void MistakesGiveEmpty()
+        {
+            Assert.Equal("", EncryptUtils.AesEncrypt("hello", "short"));
+            Assert.Equal("", EncryptUtils.AesDecrypt("not base64!", AesKey));
+        }
+    }
+}
