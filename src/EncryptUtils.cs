@@ -60,6 +60,22 @@ namespace Encrypt
         #region DesEncrypt
         public static string DesEncrypt(string sData, string strKey)
         {
+            try
+            {
+                byte[] strbKey = Encoding.UTF8.GetBytes(strKey);
+                byte[] inputByteArray = Encoding.UTF8.GetBytes(sData);
+                var des = new DESCryptoServiceProvider();
+                des.Key = strbKey;
+                des.IV = strbKey;
+                des.Mode = CipherMode.CBC;
+                des.Padding = PaddingMode.PKCS7;
+                var crypto = des.CreateEncryptor();
+                var encryptBytes = crypto.TransformFinalBlock(inputByteArray, 0, inputByteArray.Length);
+                return Convert.ToBase64String(encryptBytes, 0, encryptBytes.Length);
+            }
+            catch (Exception)
+            {
+            }
             return string.Empty;
         }
         #endregion
@@ -67,6 +83,22 @@ namespace Encrypt
         #region DesDecrypt
         public static string DesDecrypt(string sData, string strKey)
         {
+            try
+            {
+                byte[] strbKey = Encoding.UTF8.GetBytes(strKey);
+                byte[] inputByteArray = Convert.FromBase64String(sData);
+                var des = new DESCryptoServiceProvider();
+                des.Key = strbKey;
+                des.IV = strbKey;
+                des.Mode = CipherMode.CBC;
+                des.Padding = PaddingMode.PKCS7;
+                var crypto = des.CreateDecryptor();
+                var decryptBytes = crypto.TransformFinalBlock(inputByteArray, 0, inputByteArray.Length);
+                return Encoding.UTF8.GetString(decryptBytes);
+            }
+            catch (Exception)
+            {
+            }
             return string.Empty;
         }
         #endregion

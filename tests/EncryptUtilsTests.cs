@@ -19,6 +19,13 @@ namespace Encrypt
         }
 
         [Fact]
+        public void Des()
+        {
+            Assert.Equal("sxqYZRqwq+Q=", EncryptUtils.DesEncrypt("hello", "12345678"));
+            Assert.Equal("hello", EncryptUtils.DesDecrypt("sxqYZRqwq+Q=", "12345678"));
+        }
+
+        [Fact]
         public void Md5()
         {
             Assert.Equal("5d41402abc4b2a76b9719d911017c592", EncryptUtils.getMd5("hello"));
@@ -29,6 +36,7 @@ namespace Encrypt
         {
             Assert.Equal("", EncryptUtils.AesEncrypt("hello", "short"));
             Assert.Equal("", EncryptUtils.AesDecrypt("not base64!", AesKey));
+            Assert.Equal("", EncryptUtils.DesEncrypt("hello", "1234"));
         }
     }
 }
