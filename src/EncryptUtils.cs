@@ -17,12 +17,12 @@ namespace Encrypt
             {
                 byte[] strbKey = Encoding.UTF8.GetBytes(strKey);
                 byte[] inputByteArray = Encoding.UTF8.GetBytes(sData);
-                var aes = new RijndaelManaged();
+                using var aes = new RijndaelManaged();
                 aes.Key = strbKey;
-                aes.IV = strbKey;
+                aes.IV = strbKey[..16];
                 aes.Mode = CipherMode.CBC;
                 aes.Padding = PaddingMode.PKCS7;
-                var crypto = aes.CreateEncryptor();
+                using var crypto = aes.CreateEncryptor();
                 var encryptBytes = crypto.TransformFinalBlock(inputByteArray, 0, inputByteArray.Length);
                 var base64String1 = Convert.ToBase64String(encryptBytes, 0, encryptBytes.Length);
                 return base64String1;
@@ -41,12 +41,12 @@ namespace Encrypt
             { 
                 byte[] strbKey = Encoding.UTF8.GetBytes(strKey);
                 byte[] inputByteArray = Convert.FromBase64String(sData);
-                var aes = new RijndaelManaged();
+                using var aes = new RijndaelManaged();
                 aes.Key = strbKey;
-                aes.IV = strbKey;
+                aes.IV = strbKey[..16];
                 aes.Mode = CipherMode.CBC;
                 aes.Padding = PaddingMode.PKCS7;
-                var crypto = aes.CreateDecryptor();
+                using var crypto = aes.CreateDecryptor();
                 var decryptBytes = crypto.TransformFinalBlock(inputByteArray, 0, inputByteArray.Length);
                 return Encoding.UTF8.GetString(decryptBytes);
             }
@@ -64,12 +64,12 @@ namespace Encrypt
             {
                 byte[] strbKey = Encoding.UTF8.GetBytes(strKey);
                 byte[] inputByteArray = Encoding.UTF8.GetBytes(sData);
-                var des = new DESCryptoServiceProvider();
+                using var des = new DESCryptoServiceProvider();
                 des.Key = strbKey;
                 des.IV = strbKey;
                 des.Mode = CipherMode.CBC;
                 des.Padding = PaddingMode.PKCS7;
-                var crypto = des.CreateEncryptor();
+                using var crypto = des.CreateEncryptor();
                 var encryptBytes = crypto.TransformFinalBlock(inputByteArray, 0, inputByteArray.Length);
                 return Convert.ToBase64String(encryptBytes, 0, encryptBytes.Length);
             }
@@ -87,12 +87,12 @@ namespace Encrypt
             {
                 byte[] strbKey = Encoding.UTF8.GetBytes(strKey);
                 byte[] inputByteArray = Convert.FromBase64String(sData);
-                var des = new DESCryptoServiceProvider();
+                using var des = new DESCryptoServiceProvider();
                 des.Key = strbKey;
                 des.IV = strbKey;
                 des.Mode = CipherMode.CBC;
                 des.Padding = PaddingMode.PKCS7;
-                var crypto = des.CreateDecryptor();
+                using var crypto = des.CreateDecryptor();
                 var decryptBytes = crypto.TransformFinalBlock(inputByteArray, 0, inputByteArray.Length);
                 return Encoding.UTF8.GetString(decryptBytes);
             }

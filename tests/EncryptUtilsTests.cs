@@ -5,17 +5,20 @@ namespace Encrypt
     {
         const string AesKey = "0123456789abcdef";
         const string AesHello = "MOfLtxzZ0YgS4+5cPylFYw==";
+        const string AesKey32 = AesKey + AesKey, AesHello32 = "UQdw44JDqzsxYpkSCwXDIA==";
 
         [Fact]
         public void AesEncrypt()
         {
             Assert.Equal(AesHello, EncryptUtils.AesEncrypt("hello", AesKey));
+            Assert.Equal(AesHello32, EncryptUtils.AesEncrypt("hello", AesKey32));
         }
 
         [Fact]
         public void AesDecrypt()
         {
             Assert.Equal("hello", EncryptUtils.AesDecrypt(AesHello, AesKey));
+            Assert.Equal("hello", EncryptUtils.AesDecrypt(AesHello32, AesKey32));
         }
 
         [Fact]
