@@ -24,8 +24,7 @@ namespace Encrypt
                 aes.Padding = PaddingMode.PKCS7;
                 using var crypto = aes.CreateEncryptor();
                 var encryptBytes = crypto.TransformFinalBlock(inputByteArray, 0, inputByteArray.Length);
-                var base64String1 = Convert.ToBase64String(encryptBytes, 0, encryptBytes.Length);
-                return base64String1;
+                return Convert.ToBase64String(encryptBytes, 0, encryptBytes.Length);
             }
             catch (Exception)
             {
